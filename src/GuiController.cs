@@ -203,9 +203,10 @@ public class GuiController : MonoBehaviour
 				SliderController.dogSelection=false;
 				Application.LoadLevel("Menu");
 			} else if (btnName == "DogSelection") {
-				// No scene is loaded here; this only sets the selection flags.
+				// Loads the menu, which opens on the dog selection.
 				SliderController.dogSelection=true;
 				PlayerSelection_Script.loadedLevelName="Menu";
+				Application.LoadLevel (PlayerSelection_Script.loadedLevelName);
 			}
 		}
 		if (GameObject.Find ("MissionCompletePanel")) {
@@ -227,6 +228,7 @@ public class GuiController : MonoBehaviour
 			} else if (btnName == "DogSelection") {
 				SliderController.dogSelection=true;
 				PlayerSelection_Script.loadedLevelName="Menu";
+				Application.LoadLevel (PlayerSelection_Script.loadedLevelName);
 			}
 		}
 	}

@@ -500,6 +500,10 @@ public class MainMenu_Script : UnityEngine.MonoBehaviour
 		while (!Advertisement.IsReady())
 			yield return null;
 	}
+	void adrequest()
+	{
+		GameObject.Find ("admob").SendMessage ("RequestInterstitial");
+	}
 	void VideoNotShow()
 	{
 		gos_VideoNotAvaiable.SetActive(false);

@@ -15,7 +15,7 @@ public class complete1 : MonoBehaviour {
 
 		missionCompleteBonus = 0;
 		// Integer division truncates: 245.7 seconds left gives a bonus of 24.
-		timeBonus = (int)GameController.timeCount / 10;
+		timeBonus = (int)gc1.timeCount / 10;
 		
 
 		

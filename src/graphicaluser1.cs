@@ -282,6 +282,7 @@ public GameObject loadingPanel;
 			{
 				SliderController.dogSelection = true;
 				PlayerSelection_Script.loadedLevelName = "Menu"; 
+				Application.LoadLevel(PlayerSelection_Script.loadedLevelName);
 				
 				
 				
@@ -340,6 +341,7 @@ public GameObject loadingPanel;
 			{
 				SliderController.dogSelection = true;
 				PlayerSelection_Script.loadedLevelName = "Menu"; 
+				Application.LoadLevel(PlayerSelection_Script.loadedLevelName);
 				
 				
 				

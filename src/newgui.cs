@@ -221,6 +221,7 @@ public class newgui : MonoBehaviour
 				{
 					SliderController.dogSelection = true;
 					PlayerSelection_Script.loadedLevelName= "Menu";
+					Application.LoadLevel(PlayerSelection_Script.loadedLevelName);
 				}
 			}
 			
@@ -252,6 +253,7 @@ public class newgui : MonoBehaviour
 				{
 					SliderController.dogSelection = true;
 					PlayerSelection_Script.loadedLevelName= "Menu";
+					Application.LoadLevel(PlayerSelection_Script.loadedLevelName);
 				}
 			}
 			

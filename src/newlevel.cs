@@ -191,15 +191,15 @@ public void missiontrue(){
 		}
 	}
 	/// <summary>
-	/// Index 1 gives "Only_de_dust" and 2 gives "Only_de_aztec". Any other value leaves
-	/// loadedLevelName unchanged.
+	/// Index 1 (the aztec panel) gives "Only_de_aztec" and 2 (the dust panel) gives "Only_de_dust".
+	/// Any other value leaves loadedLevelName unchanged.
 	/// </summary>
 	public void level()
 	{
 		if (BIKEIndex == 1) {
-			loadedLevelName = "Only_de_dust";
-		} else if (BIKEIndex == 2) {
 			loadedLevelName = "Only_de_aztec";
+		} else if (BIKEIndex == 2) {
+			loadedLevelName = "Only_de_dust";
 		}
 	}
 
