@@ -204,11 +204,7 @@ public class Host
 		if (target == null)
 			throw new HostError ("no method " + method + " on " + objectName);
 		var args = count == 0 ? new object[0] : new[] { Convert (target.m.GetParameters ()[0].ParameterType, method, arg) };
-		try {
-			target.m.Invoke (target.c, args);
-		} catch (TargetInvocationException e) {
-			Debug.LogError (e.InnerException.GetType ().Name + ": " + e.InnerException.Message + " (" + target.c.GetType ().Name + "." + method + ")");
-		}
+		Engine.Call (target.c, target.m, args);
 		Engine.EndFrame ();
 	}
 

@@ -181,35 +181,39 @@ namespace UnityEngine
 				Call (c, "OnEnable");
 		}
 
+		/// <summary>Calls a lifecycle method by name, public or private, if the component has one.</summary>
 		internal static object Call (Component c, string method)
 		{
-			object result = null;
-			Call (c, method, new object[0], false, ref result);
-			return result;
+			var m = Method (c, method, 0);
+			return m == null ? null : Call (c, m, new object[0]);
 		}
 
+		/// <summary>Calls a method by name with these arguments; false when the component has none.</summary>
 		internal static bool Call (Component c, string method, object[] args, bool required)
 		{
-			object result = null;
-			return Call (c, method, args, required, ref result);
+			var m = Method (c, method, args.Length);
+			if (m != null)
+				Call (c, m, args);
+			else if (required)
+				Debug.LogError ("Trying to Invoke method: " + c.GetType ().Name + "." + method + " couldn't be called.");
+			return m != null;
 		}
 
-		/// <summary>Calls a method by name, public or private; an exception is logged, as Unity does.</summary>
-		static bool Call (Component c, string method, object[] args, bool required, ref object result)
+		/// <summary>Calls a script's method; an exception is logged and play goes on, as in Unity.</summary>
+		public static object Call (Component c, MethodInfo method, object[] args)
 		{
-			var m = c.GetType ().GetMethods (BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)
-				.FirstOrDefault (x => x.Name == method && x.GetParameters ().Length == args.Length);
-			if (m == null) {
-				if (required)
-					Debug.LogError ("Trying to Invoke method: " + c.GetType ().Name + "." + method + " couldn't be called.");
-				return false;
-			}
 			try {
-				result = m.Invoke (c, args);
+				return method.Invoke (c, args);
 			} catch (TargetInvocationException e) {
-				LogException (e.InnerException, c.GetType ().Name + "." + method);
+				LogException (e.InnerException, c.GetType ().Name + "." + method.Name);
+				return null;
 			}
-			return true;
+		}
+
+		static MethodInfo Method (Component c, string method, int parameters)
+		{
+			return c.GetType ().GetMethods (BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)
+				.FirstOrDefault (m => m.Name == method && m.GetParameters ().Length == parameters);
 		}
 
 		static void LogException (Exception e, string where)
