@@ -112,7 +112,6 @@ namespace UnityEngine
 
 	public struct Vector3
 	{
-		public float x, y, z;
 	}
 
 	public struct Quaternion

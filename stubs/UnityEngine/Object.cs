@@ -23,8 +23,7 @@ namespace UnityEngine
 		/// <summary>Copies a game object and its components, named "NAME(Clone)", at that position.</summary>
 		public static Object Instantiate (Object original, Vector3 position, Quaternion rotation)
 		{
-			var component = original as Component;
-			var source = component != null ? component.gameObject : (GameObject)original;
+			var source = (GameObject)original;
 			var copy = new GameObject (source.name + "(Clone)", source.activeSelf);
 			copy.tag = source.tag;
 			copy.transform.position = position;
@@ -33,8 +32,6 @@ namespace UnityEngine
 			if (copy.activeSelf)
 				foreach (var c in copy.components.ToArray ())
 					Engine.Wake (c);
-			if (component != null)
-				return copy.components[source.components.IndexOf (component)];
 			return copy;
 		}
 	}
@@ -44,7 +41,6 @@ namespace UnityEngine
 		internal bool awoken, started;
 
 		public GameObject gameObject { get; internal set; }
-		public Transform transform { get { return gameObject.transform; } }
 		public override string name { get { return gameObject.name; } set { gameObject.name = value; } }
 
 		public T GetComponent<T> ()
