@@ -114,7 +114,7 @@ public class Host
 		if (type == null)
 			throw new HostError ("unknown type " + typeName);
 		var values = settings.Select (s => s.Split (new[] { '=' }, 2)).ToArray ();
-		var owner = Lookup (objectName) ?? new GameObject (objectName);
+		var owner = (GameObject)Reference (typeof (GameObject), objectName);
 		var existing = owner.GetComponents<Component> ().FirstOrDefault (c => c.GetType () == type);
 		if (existing != null) {
 			Set (existing, values);
@@ -193,10 +193,7 @@ public class Host
 
 	void Click (string buttonName, string objectName, string method, string arg)
 	{
-		var button = Lookup (buttonName) ?? new GameObject (buttonName);
-		if (button.GetComponent<Button> () == null)
-			button.AddComponent<Button> ();
-		EventSystem.current.currentSelectedGameObject = button;
+		EventSystem.current.currentSelectedGameObject = ((Button)Reference (typeof (Button), buttonName)).gameObject;
 		int count = arg == null ? 0 : 1;
 		var target = Existing (objectName).GetComponents<Component> ()
 			.Select (c => new { c, m = c.GetType ().GetMethods ().FirstOrDefault (m => m.Name == method && m.GetParameters ().Length == count) })
@@ -213,15 +210,14 @@ public class Host
 		Console.WriteLine (o.name + (o.activeSelf ? " on" : " off"));
 		foreach (var c in o.GetComponents<Component> ()) {
 			var text = new StringBuilder ("  " + c.GetType ().Name);
-			const BindingFlags members = BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static;
-			var values = c.GetType ().GetFields (members).Select (f => new { f.Name, Type = f.FieldType, f.DeclaringType, Value = (Func<object>)(() => f.GetValue (c)) })
-				.Concat (c.GetType ().GetProperties (members).Where (p => p.GetIndexParameters ().Length == 0)
-					.Select (p => new { p.Name, Type = p.PropertyType, p.DeclaringType, Value = (Func<object>)(() => p.GetValue (c)) }));
-			foreach (var v in values) {
-				if (v.DeclaringType == typeof (UnityEngine.Object) || v.DeclaringType == typeof (Component) || !Simple (v.Type))
+			foreach (var member in c.GetType ().GetMembers (BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static)) {
+				var field = member as FieldInfo;
+				var property = member as PropertyInfo;
+				var type = field != null ? field.FieldType : property != null && property.GetIndexParameters ().Length == 0 ? property.PropertyType : null;
+				if (type == null || member.DeclaringType == typeof (UnityEngine.Object) || member.DeclaringType == typeof (Component) || !Simple (type))
 					continue;
-				var value = v.Value ();
-				text.Append (" " + v.Name + "=" + (value is string ? "\"" + value + "\"" : string.Format (Invariant, "{0}", value)));
+				var value = field != null ? field.GetValue (c) : property.GetValue (c);
+				text.Append (" " + member.Name + "=" + (value is string ? "\"" + value + "\"" : string.Format (Invariant, "{0}", value)));
 			}
 			Console.WriteLine (text);
 		}
