@@ -529,7 +529,8 @@ public class MainMenu_Script : UnityEngine.MonoBehaviour
 		case ShowResult.Failed:
 			Debug.LogWarning ("Video failed to show.");
 			CloseDialogue();
-			Congratulaion();
+			gos_VideoNotAvaiable.SetActive(true);
+			Invoke("VideoNotShow",2f);
 			break;
 		}
 	}

@@ -15,13 +15,14 @@ public class buletshop : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-		// These flags are cleared on every Start, so a purchase counts only until the shop is
-		// loaded again.
-		PlayerPrefs.SetInt ("isBullet" + 1 + "Purchased" , 0);
-		PlayerPrefs.SetInt ("isBullet" + 2 + "Purchased" , 0);
-		PlayerPrefs.SetInt ("isBullet" + 3 + "Purchased" , 0);
-		PlayerPrefs.SetInt ("isBullet" + 4 + "Purchased" , 0);
-		PlayerPrefs.SetInt ("isBullet" + 5 + "Purchased" , 0);
+		// These flags are set unpurchased only the first time the shop opens, so a purchase stays.
+		if (!PlayerPrefs.HasKey ("isBullet" + 1 + "Purchased")) {
+			PlayerPrefs.SetInt ("isBullet" + 1 + "Purchased" , 0);
+			PlayerPrefs.SetInt ("isBullet" + 2 + "Purchased" , 0);
+			PlayerPrefs.SetInt ("isBullet" + 3 + "Purchased" , 0);
+			PlayerPrefs.SetInt ("isBullet" + 4 + "Purchased" , 0);
+			PlayerPrefs.SetInt ("isBullet" + 5 + "Purchased" , 0);
+		}
 		
 
 		for (int i = 0; i < priceText.Length; i++) {

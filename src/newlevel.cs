@@ -102,6 +102,7 @@ public class newlevel:MonoBehaviour {
 		case "backall":		
 			env1.SetActive(false);
 			env2.SetActive(false);
+			env3.SetActive(false);
 			mainmenu.SetActive(true);
 			break;
 		}

@@ -216,9 +216,13 @@ public class MenuTests : SceneTest
 			"click b Shop buyControl 1", "click b Shop buyControl 2");
 		Assert.Equal ("Not Enough Cash or already have purchased bullets", Text ("notSuccess"));
 		Assert.Equal (50, Pref ("TotalCoins"));
-		Run ("wait 1.1", "scene Menu", "add Shop buletshop priceText=3 money=0,100,200", "wait 0.1", "click b Shop buyControl 1");
+		// A bullet bought on an earlier visit stays bought: it is not paid for again.
+		Run ("wait 1.1", "pref TotalCoins 150", "scene Menu", "add Shop buletshop priceText=3 money=0,100,200", "wait 0.1",
+			"click b Shop buyControl 1");
+		Assert.Equal (150, Pref ("TotalCoins"));
+		Run ("click b Shop buyControl 2");
 		Assert.Equal ("Not Enough Cash or already have purchased bullets", Text ("notSuccess"));
-		Assert.Equal (50, Pref ("TotalCoins"));
+		Assert.Equal (150, Pref ("TotalCoins"));
 	}
 
 	void Squad (int coins)

@@ -21,6 +21,11 @@ namespace UnityEngine
 			return ints.TryGetValue (key, out value) ? value : defaultValue;
 		}
 
+		public static bool HasKey (string key)
+		{
+			return ints.ContainsKey (key);
+		}
+
 		public static void SetInt (string key, int value)
 		{
 			ints[key] = value;
