@@ -30,7 +30,7 @@ public class GuiController : MonoBehaviour
 	public Text timeText;
 	public Text enemiesText;	
 	bool isMissionCompleteApear = false;
-	int remain;
+	int killed;
 
 	public void Setting()
 	{
@@ -132,10 +132,10 @@ public class GuiController : MonoBehaviour
 				timeText.color = Color.red;
 			}
 			
-			// remain is the number killed: the start-of-round total minus the enemies still alive.
+			// The number killed: the start-of-round total minus the enemies still alive.
 			// With 10 total and 7 alive, the text reads "10/3".
-			remain = GameController.TotalEnemies-(GameObject.FindGameObjectsWithTag("Flesh")).Length;
-			enemiesText.text = GameController.TotalEnemies+"/"+remain;
+			killed = GameController.TotalEnemies-(GameObject.FindGameObjectsWithTag("Flesh")).Length;
+			enemiesText.text = GameController.TotalEnemies+"/"+killed;
 		}
 		
 		GameManager();

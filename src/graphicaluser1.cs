@@ -36,7 +36,7 @@ public GameObject loadingPanel;
 	
 	
 	bool isMissionCompleteApear;
-	int remain;
+	int killed;
 
 	/// <summary>
 	/// Freezes time without setting pause. gc1 keeps running its checks, but Time.deltaTime is 0,
@@ -157,9 +157,9 @@ public GameObject loadingPanel;
 			}
 			
 			// This counts enemies already gone: 12 in total with 5 left shows "12/7".
-			remain = gc1.TotalEnemies - GameObject.FindGameObjectsWithTag("Flesh").Length;
+			killed = gc1.TotalEnemies - GameObject.FindGameObjectsWithTag("Flesh").Length;
 			
-			enemiesText.text = gc1.TotalEnemies +"/" + remain;
+			enemiesText.text = gc1.TotalEnemies +"/" + killed;
 			
 			
 		}

@@ -32,7 +32,7 @@ public class newgui : MonoBehaviour
 		public Text enemiesText;
 		private bool isMissionCompleteApear;
 	
-		private int remain;
+		private int killed;
 	
 	public void Setting()
 	{
@@ -136,9 +136,9 @@ public class newgui : MonoBehaviour
 				}
 				// This counts enemies killed. With 12 total and 9 still tagged "Flesh", the text
 				// reads "12/3".
-				remain = gc2.TotalEnemies-GameObject.FindGameObjectsWithTag( "Flesh" ).Length;
+				killed = gc2.TotalEnemies-GameObject.FindGameObjectsWithTag( "Flesh" ).Length;
 				
-				enemiesText.text = gc2.TotalEnemies +"/" + remain;
+				enemiesText.text = gc2.TotalEnemies +"/" + killed;
 				
 			}
 			GameManager();
