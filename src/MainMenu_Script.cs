@@ -9,7 +9,7 @@ using System.Collections.Generic;
 /// panels on and off by hand. A new panel must therefore be hidden explicitly in every case that
 /// should not show it.
 /// </summary>
-public class MainMenu_Script : UnityEngine.MonoBehaviour
+public class MainMenu_Script : MonoBehaviour
 {
 	public GameObject fire;
 	public GameObject iap;
@@ -75,8 +75,7 @@ public class MainMenu_Script : UnityEngine.MonoBehaviour
 			this.Invoke ("adrequest", 0.5f);
 			break;
 		case "Rate":
-			string url="https://play.google.com/store/apps/details?id=com.cydelia.pubg.survival.mission.crossfire.legends.real.army.fps.shooting.master";
-			Application.OpenURL (url);
+			Application.OpenURL ("https://play.google.com/store/apps/details?id=com.cydelia.pubg.survival.mission.crossfire.legends.real.army.fps.shooting.master");
 			break;
 		case "Bot Selection Next":
 			break;
