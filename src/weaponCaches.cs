@@ -108,7 +108,7 @@ public class WeaponCaches: MonoBehaviour {
         if(btnName == "Back")
 		{
 			AttachmentSystem.SetActive(false);
-			gos_Menu.gameObject.SetActive(true);
+			gos_Menu.SetActive(true);
 		}
 	}
 
