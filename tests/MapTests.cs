@@ -4,7 +4,7 @@ using UnityEngine.Advertisements;
 using UnityEngine.SceneManagement;
 using Xunit;
 
-/// <summary>Jobs 17-22: each map scene, with its own round rules, HUD and reward.</summary>
+/// <summary>Each map scene, with its own round rules, HUD and reward.</summary>
 public class MapTests : SceneTest
 {
 	public static readonly TheoryData<string, string, string> Maps = new TheoryData<string, string, string> {

@@ -5,7 +5,7 @@ using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>Jobs 1-16: the menu scene.</summary>
+/// <summary>The menu scene.</summary>
 public class MenuTests : SceneTest
 {
 	void MainMenu ()
